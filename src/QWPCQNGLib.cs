@@ -67,4 +67,21 @@ namespace QWPCQNGLib {
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall)]
         void Reset();
     }
+
+    [ComImport]
+    [Guid("C59FF083-E24E-4ACE-A04A-CA51BE626DFE")]
+    [CoClass(typeof(PCQNGClass))]
+    public interface PCQNG : IPCQNG, _IPCQNGEvents_Event {
+    }
+
+    [ComImport]
+    [InterfaceType(((short)(2)))]
+    [Guid("695C3DAA-4ADE-4AA7-90AA-53521E6DF42E")]
+    public interface _IPCQNGEvents {
+    }
+
+    [ComEventInterface(typeof(_IPCQNGEvents), typeof(_IPCQNGEvents_EventProvider))]
+    [ComVisible(false)]
+    public interface _IPCQNGEvents_Event {
+    }
 }

@@ -55,5 +55,16 @@ namespace QWPCQNGLib {
             Finalize();
             GC.SuppressFinalize(this);
         }
+
+        public void Finalize() {
+            lock (this) {
+                if ((this.m_ConnectionPoint != null)) {
+                    foreach (_IPCQNGEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+        }
     }
 }
