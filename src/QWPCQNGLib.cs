@@ -8,10 +8,10 @@ namespace QWPCQNGLib {
     /// component, so the GUID and DispIds must match its type library exactly.
     /// </summary>
     [ComImport]
-    [TypeLibType(((short)(2)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("59DA5E62-69A4-4505-A9D0-CAEE53C49E07")]
     [ComSourceInterfaces("QWPCQNGLib._IPCQNGEvents\0\0")]
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     public class PCQNGClass : IPCQNG, PCQNG, _IPCQNGEvents_Event {
         
         /// <summary>
@@ -45,7 +45,7 @@ namespace QWPCQNGLib {
     /// mirrored in PCQNGClass.
     /// </summary>
     [ComImport]
-    [TypeLibType(((short)4288))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("C59FF083-E24E-4ACE-A04A-CA51BE626DFE")]
     public interface IPCQNG {
         
@@ -75,7 +75,7 @@ namespace QWPCQNGLib {
     }
 
     [ComImport]
-    [InterfaceType(((short)(2)))]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [Guid("695C3DAA-4ADE-4AA7-90AA-53521E6DF42E")]
     public interface _IPCQNGEvents {
     }

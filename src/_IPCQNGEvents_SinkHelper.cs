@@ -2,7 +2,7 @@ namespace QWPCQNGLib {
     using System.Runtime.InteropServices;
     
     
-    [ClassInterface(((short)(0)))]
+    [ClassInterface(ClassInterfaceType.None)]
     internal sealed class _IPCQNGEvents_SinkHelper : _IPCQNGEvents {
         
         /// <summary>
