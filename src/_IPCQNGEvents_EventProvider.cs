@@ -13,35 +13,33 @@ namespace QWPCQNGLib {
         private UCOMIConnectionPoint m_ConnectionPoint;
         
         private void Init() {
-            UCOMIConnectionPoint tmp;
-            tmp = null;
-            Guid __tmp;
+            UCOMIConnectionPoint connectionPoint;
             
             // The byte array builds the event interface GUID that FindConnectionPoint looks up.
-            byte[] __tmp_bytes = new byte[16];
-            __tmp_bytes[0] = ((byte)(170));
-            __tmp_bytes[1] = ((byte)(61));
-            __tmp_bytes[2] = ((byte)(92));
-            __tmp_bytes[3] = ((byte)(105));
-            __tmp_bytes[4] = ((byte)(222));
-            __tmp_bytes[5] = ((byte)(74));
-            __tmp_bytes[6] = ((byte)(167));
-            __tmp_bytes[7] = ((byte)(74));
-            __tmp_bytes[8] = ((byte)(144));
-            __tmp_bytes[9] = ((byte)(170));
-            __tmp_bytes[10] = ((byte)(83));
-            __tmp_bytes[11] = ((byte)(82));
-            __tmp_bytes[12] = ((byte)(30));
-            __tmp_bytes[13] = ((byte)(109));
-            __tmp_bytes[14] = ((byte)(244));
-            __tmp_bytes[15] = ((byte)(46));
-            __tmp = new Guid(__tmp_bytes);
+            byte[] eventInterfaceGuidBytes = new byte[16];
+            eventInterfaceGuidBytes[0] = ((byte)(170));
+            eventInterfaceGuidBytes[1] = ((byte)(61));
+            eventInterfaceGuidBytes[2] = ((byte)(92));
+            eventInterfaceGuidBytes[3] = ((byte)(105));
+            eventInterfaceGuidBytes[4] = ((byte)(222));
+            eventInterfaceGuidBytes[5] = ((byte)(74));
+            eventInterfaceGuidBytes[6] = ((byte)(167));
+            eventInterfaceGuidBytes[7] = ((byte)(74));
+            eventInterfaceGuidBytes[8] = ((byte)(144));
+            eventInterfaceGuidBytes[9] = ((byte)(170));
+            eventInterfaceGuidBytes[10] = ((byte)(83));
+            eventInterfaceGuidBytes[11] = ((byte)(82));
+            eventInterfaceGuidBytes[12] = ((byte)(30));
+            eventInterfaceGuidBytes[13] = ((byte)(109));
+            eventInterfaceGuidBytes[14] = ((byte)(244));
+            eventInterfaceGuidBytes[15] = ((byte)(46));
+            Guid eventInterfaceGuid = new Guid(eventInterfaceGuidBytes);
             // Init needs the container set by the constructor; if the lookup fails, no connection
             // point is stored.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref __tmp, out tmp);
-            this.m_ConnectionPoint = ((UCOMIConnectionPoint)(tmp));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceGuid, out connectionPoint);
+            this.m_ConnectionPoint = connectionPoint;
             // The sink list is created only here, so nothing can subscribe before Init has run.
-            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+            this.m_aEventSinkHelpers = new ArrayList();
         }
 
         public _IPCQNGEvents_EventProvider(object container) {
